@@ -6,7 +6,7 @@ namespace ATI.ACE.NEWAEM.Foundation
     /// Event object used in the AEM framework. Parent for all AEM events
     /// </summary>
     [Serializable]
-    public abstract class BaseAEMEvent : EventArgs
+    public abstract class BaseAEMEvent : EventArgs, IAEMEvent
     {
         /// <summary>
         /// Captured from local time at construction and never changed afterwards.
