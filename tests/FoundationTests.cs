@@ -6,15 +6,15 @@ using Xunit;
 
 namespace ATI.ACE.NEWAEM.Foundation.Tests
 {
+    [Serializable]
+    internal sealed class NamedEvent : EventDescriptor
+    {
+        public NamedEvent(string sourceName) : base(sourceName) { }
+        protected override string GetName() { return "Evt"; }
+    }
+
     public class FoundationTests
     {
-        [Serializable]
-        private sealed class NamedEvent : EventDescriptor
-        {
-            public NamedEvent(string sourceName) : base(sourceName) { }
-            protected override string GetName() { return "Evt"; }
-        }
-
         private sealed class TestEvent : BaseAEMEvent
         {
             public TestEvent(string name) : base(name) { }

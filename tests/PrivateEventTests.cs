@@ -1,4 +1,3 @@
-using System;
 using ATI.ACE.LOG.Foundation;
 using ATI.ACE.NEWAEM.Foundation;
 using Xunit;
@@ -10,13 +9,6 @@ namespace ATI.ACE.NEWAEM.Foundation.Tests
     /// </summary>
     public class PrivateEventTests
     {
-        [Serializable]
-        private sealed class NamedEvent : EventDescriptor
-        {
-            public NamedEvent(string sourceName) : base(sourceName) { }
-            protected override string GetName() { return "Evt"; }
-        }
-
         private readonly EventManager Manager_ = new EventManager();
 
         public PrivateEventTests()
