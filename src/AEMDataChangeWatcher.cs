@@ -2,13 +2,13 @@ using System;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// <para>
     /// This object is passed between AEM client, its role is to let the client enough information to detect data change.</para>
     /// <para>
     /// Separate this implementation from the interface should help on avoiding concurrency problem.
     /// For example, a client sets value to the interface, succeed, and read back to find it changed by other clients.</para>
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public class AEMDataChangeWatcher : System.Runtime.Remoting.Messaging.ILogicalThreadAffinative
     {

@@ -3,9 +3,9 @@ using ATI.ACE.NEWAEM.Foundation;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// Describes an entity in the AEM framework.
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public abstract class AbstractDescriptor
     {

@@ -3,12 +3,12 @@ using ATI.ACE.NEWAEM.Foundation;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// <para>
     /// An identifier for an action taken towards an event.</para>
     /// <para>
     /// This class should be accessed only by AEM clients</para>
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public class ActionDescriptor : AbstractDescriptor
     {

@@ -2,9 +2,9 @@ using System;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// This class is passed in case some bindings were affected form the removal of an event or a sink.
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public class BindingDataChangedEventArgs : EventArgs
     {

@@ -2,12 +2,12 @@ using System;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// <para>
     /// An identifier for a binding between an event and an action.</para>
     /// <para>
     /// This class should be accessed only by AEM clients</para>
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public struct BindingDescriptor : IEquatable<BindingDescriptor>
     {

@@ -2,9 +2,9 @@ using System;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// An identifier for an event occurrence.
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public abstract class EventDescriptor : AbstractDescriptor
     {

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// This class is used as an argument to transfter events between clients.
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public class EventsCollection : EventArgs
     {

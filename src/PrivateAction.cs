@@ -4,7 +4,7 @@ using System.Runtime.Remoting;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// A private Action linked to a certain event source, that could be registered through the AEM 
     /// Eaxample:
     /// 1. Create a new event handler
@@ -14,7 +14,7 @@ namespace ATI.ACE.NEWAEM.Foundation
     /// 3. Bind the action to an event
     ///     action.Bind(EVENT NAME);
     /// Done!
-    /// </defmd>
+    /// </summary>
     public sealed class PrivateAction
     {
         /// <summary>

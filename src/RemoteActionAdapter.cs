@@ -4,12 +4,12 @@ using ATI.ACE.LOG.Foundation;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// <para>
     /// Class that wraps an EventHandler as an MBRO so that it can remote called by the Event Manager during event dispatch.</para>
     /// <para>
     /// This class should be accessed only by AEM clients</para>
-    /// </defmd>
+    /// </summary>
     public sealed class RemoteActionAdapter : MBRO
     {
         /// <summary>
@@ -26,9 +26,9 @@ namespace ATI.ACE.NEWAEM.Foundation
             get { return new EventHandler(InvokeAction); }
         }
 
-        /// <defmd>
+        /// <summary>
         /// Constructor.
-        /// </defmd>
+        /// </summary>
         /// <param name="action"></param>
         public RemoteActionAdapter(EventHandler action)
         {

@@ -3,10 +3,10 @@ using ATI.ACE.NEWAEM.Foundation;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// An identifier for a group of actions within the AEM framework.
     /// For adapting the Observable design pattern, this could be an Observer representative.
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public class SinkDescriptor : AbstractDescriptor
     {

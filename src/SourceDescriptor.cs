@@ -2,11 +2,11 @@ using System;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// <para>
     /// An identifier for a group of events within the AEM framework. 
     /// For adapting the Observable design pattern, this could be in Observable representative.</para>
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public class SourceDescriptor : AbstractDescriptor
     {
@@ -19,14 +19,14 @@ namespace ATI.ACE.NEWAEM.Foundation
         /// </summary>
         private bool Enabled_;
 
-        /// <defmd>
+        /// <summary>
         /// Gets a value indicating whether this is a factory source
-        /// </defmd>
+        /// </summary>
         public bool IsFactory { get { return IsFactory_; } }
 
-        /// <defmd>
+        /// <summary>
         /// Gets a value indicating whether this source is enabled
-        /// </defmd>
+        /// </summary>
         public bool Enabled { get { return Enabled_; } }
 
         /// <summary>
@@ -71,9 +71,9 @@ namespace ATI.ACE.NEWAEM.Foundation
         }
 
 
-        /// <defmd>
+        /// <summary>
         /// This is an access class, that allows the source object, only when owning this descriptor, to determine its status.
-        /// </defmd>
+        /// </summary>
         public sealed class SourceStateChanger
         {
             /// <summary>

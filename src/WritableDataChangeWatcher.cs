@@ -2,23 +2,23 @@ using System;
 
 namespace ATI.ACE.NEWAEM.Foundation
 {
-    /// <defmd>
+    /// <summary>
     /// This a copy of a data change watcher, that is readable and also writable
-    /// </defmd>
+    /// </summary>
     [Serializable]
     public sealed class WritableDataChangeWatcher : AEMDataChangeWatcher
     {
-        /// <defmd>
+        /// <summary>
         /// Default constructor
-        /// </defmd>
+        /// </summary>
         public WritableDataChangeWatcher()
             : base()
         {
         }
 
-        /// <defmd>
+        /// <summary>
         /// Copy constructor
-        /// </defmd>
+        /// </summary>
         /// <param name="watcher"></param>
         public WritableDataChangeWatcher(AEMDataChangeWatcher watcher)
         {
@@ -29,9 +29,9 @@ namespace ATI.ACE.NEWAEM.Foundation
             Policy_ = watcher.Policy;
         }
 
-        /// <defmd>
+        /// <summary>
         /// Sets the version of this data
-        /// </defmd>
+        /// </summary>
         /// <param name="value"></param>
         public void SetVersion(int value)
         {
